@@ -1,0 +1,17 @@
+public partial class Admin_Default
+{
+    
+    /// <summary>
+    /// Head1 控件。
+    /// 自动生成的字段。
+    /// 若要进行修改，请将字段声明从设计器文件移到代码隐藏文件。
+    /// </summary>
+    protected global::System.Web.UI.HtmlControls.HtmlHead Head1;
+    
+    /// <summary>
+    /// AdminYz 控件。
+    /// 自动生成的字段。
+    /// 若要进行修改，请将字段声明从设计器文件移到代码隐藏文件。
+    /// </summary>
+    protected global::admin_Cookie_Cook AdminYz;
+}
