@@ -1,5 +1,9 @@
+using System.Data;
 using System.IO;
 using System.Web;
+using MiteTo;
+using mttShopBL;
+using Npgsql;
 
 /// <summary>
 /// 页面基类
@@ -12,5 +16,18 @@ public class conn : System.Web.UI.Page
     public string tempSplit(string file)
     {
         return File.ReadAllText(HttpContext.Current.Server.MapPath("~/template/" + file));
+    }
+
+    /// <summary>
+    /// 会员是否已登录：Cookie 中的 UiUid、UiUpwd 与 UserInfo 相符
+    /// </summary>
+    public bool IsLogin()
+    {
+        clsCookie ck = new clsCookie();
+        int uid;
+        if (!int.TryParse(ck.CkeSession["UiUid"], out uid)) { return false; }
+        DataTable dt = DbHelper.Fill("IsLoginTn", "SELECT Uid FROM UserInfo WHERE Uid=@Uid AND Upwd=@Upwd",
+            new NpgsqlParameter("Uid", uid), new NpgsqlParameter("Upwd", ck.CkeSession["UiUpwd"] ?? ""));
+        return dt != null && dt.Rows.Count > 0;
     }
 }

@@ -9,13 +9,13 @@ using Xunit;
 public class Site
 {
     public const string Root = "http://127.0.0.1:8080";
-    readonly CookieContainer cookies = new CookieContainer();
+    public readonly CookieContainer Cookies = new CookieContainer();
     readonly HttpClient client;
     public string Url, Html;
 
     public Site()
     {
-        client = new HttpClient(new HttpClientHandler { CookieContainer = cookies });
+        client = new HttpClient(new HttpClientHandler { CookieContainer = Cookies });
         client.DefaultRequestHeaders.UserAgent.ParseAdd("Mozilla/5.0 (X11; Linux x86_64) Tests");
     }
 
@@ -39,7 +39,7 @@ public class Site
         return Html;
     }
 
-    public string Cookie(string name) => WebUtility.UrlDecode(cookies.GetCookies(new Uri(Root))[name]?.Value);
+    public string Cookie(string name) => WebUtility.UrlDecode(Cookies.GetCookies(new Uri(Root))[name]?.Value);
 
     public string Alert() => Regex.Match(Html, @"alert\('([^']*)'\)").Groups[1].Value;
 
@@ -49,6 +49,14 @@ public class Site
         site.Get("/Admin/AdminLogin.aspx");
         site.client.GetAsync(Root + "/CheckCode.aspx").Wait();
         site.Post("btnLogin", ("txtUserName", user), ("txtPassword", password), ("code1", site.Cookie("Code")));
+        return site;
+    }
+
+    public static Site Member(string user, string password)
+    {
+        var site = new Site();
+        site.Get("/");
+        site.Post("btnLogin", ("txtUserName", user), ("txtPassword", password));
         return site;
     }
 }

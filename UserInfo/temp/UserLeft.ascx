@@ -1,12 +1,5 @@
-<%@ Control Language="C#" AutoEventWireup="true" Debug="true"  %>
+<%@ Control Language="C#" AutoEventWireup="true" Debug="true" CodeBehind="UserLeft.ascx.cs" Inherits="UserInfo_temp_UserLeft"  %>
 <%@ Import Namespace="System.Data" %>
-<script runat="server">
-    protected void Page_Load(object sender, EventArgs e)
-    {
-    }
-
-    public int pageType = 1;
-</script>
 
 <div class="usermore">
 <dl class="user">

@@ -1,15 +1,5 @@
-<%@ Control Language="C#" AutoEventWireup="true" Debug="true" %>
+<%@ Control Language="C#" AutoEventWireup="true" Debug="true" CodeBehind="bottom.ascx.cs" Inherits="UserInfo_temp_bottom" %>
 <%@ Import Namespace="System.IO" %>
-<script runat="server">
-    protected void Page_Load(object sender, EventArgs e)
-    {
-        if (!IsPostBack)
-        {
-            conn m = new conn();
-            LitBottom.Text = m.tempSplit("bottom.htm");
-        }
-    }
-</script>
 <div id="bottom">
  <div class="kji"><asp:Literal ID="LitBottom" runat="server"></asp:Literal></div> 
 </div>
