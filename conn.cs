@@ -1,3 +1,4 @@
+using System.Configuration;
 using System.Data;
 using System.IO;
 using System.Web;
@@ -29,5 +30,24 @@ public class conn : System.Web.UI.Page
         DataTable dt = DbHelper.Fill("IsLoginTn", "SELECT Uid FROM UserInfo WHERE Uid=@Uid AND Upwd=@Upwd",
             new NpgsqlParameter("Uid", uid), new NpgsqlParameter("Upwd", ck.CkeSession["UiUpwd"] ?? ""));
         return dt != null && dt.Rows.Count > 0;
+    }
+
+    /// <summary>
+    /// 站点设置（web.config 的 appSettings）
+    /// </summary>
+    public string VarValue(string name)
+    {
+        return ConfigurationManager.AppSettings[name];
+    }
+
+    /// <summary>
+    /// 会员 UserInfo 中的一个字段
+    /// </summary>
+    public string getUserField(string uid, string field)
+    {
+        int id;
+        int.TryParse(uid, out id);
+        DataTable dt = DbHelper.Fill("UserFieldTn", "SELECT " + field + " FROM UserInfo WHERE Uid=@Uid", new NpgsqlParameter("Uid", id));
+        return (dt == null || dt.Rows.Count == 0) ? "" : dt.Rows[0][0].ToString();
     }
 }

@@ -19,3 +19,19 @@ INSERT INTO SubMessage (UserName, MsgType, Title, IsRead) VALUES
 INSERT INTO shopCart (shopNo, UserId, UserName, SfPrice, shopStatus, ShopTime) VALUES
   ('P001', 4, '张三', 30, '2', now()), ('P002', 4, '张三', 20.50, '2', now() - interval '7 days');
 INSERT INTO detailCart (shopId, proId, buyNum, buyPrice) VALUES (1, 1, 3, 10), (2, 1, 2, 10.25);
+
+-- 购物车：王五看列表和优惠券，陈六改数量、删产品，刘七余额够，周八余额不够；张三另有一个未付款订单
+INSERT INTO UserInfo (Ucode, Upwd, UserName, Money) VALUES
+  ('wang', upper(md5('wang123')), '王五', 1000), ('chen', upper(md5('chen123')), '陈六', 1000),
+  ('liu', upper(md5('liu123')), '刘七', 1000), ('zhou', upper(md5('zhou123')), '周八', 1);
+INSERT INTO proInfo (oneId, proTitle, oldPrice) VALUES (2, '红茶', 12), (2, '绿茶', 6);
+INSERT INTO shopCart (shopNo, UserId, UserName) VALUES
+  ('C001', 6, '王五'), ('C002', 6, '王五'), ('C003', 4, '张三'), ('C004', 7, '陈六'),
+  ('C005', 7, '陈六'), ('C006', 8, '刘七'), ('C007', 9, '周八');
+INSERT INTO detailCart (shopId, proId, buyNum, buyPrice) VALUES
+  (3, 2, 2, 10), (3, 3, 3, 5), (4, 2, 1, 20), (5, 2, 1, 10), (6, 2, 2, 10), (6, 3, 1, 5),
+  (7, 3, 4, 5), (8, 2, 3, 10), (9, 2, 1, 10);
+INSERT INTO shopCoupon (CouponType, FaceValue) VALUES (0, 0), (1, 20), (2, 0.80);
+INSERT INTO CouponType (CpId, reachInt, reduceInt) VALUES (1, 30, 5), (1, 50, 10);
+INSERT INTO detailCoupon (DCode, CpId, UserId, surplus) VALUES
+  ('MJ001', 1, 6, -1), ('XJ001', 2, 6, -1), ('XJ002', 2, 6, 8.50), ('DZ001', 3, 6, -1), ('ZS001', 3, 4, -1);
