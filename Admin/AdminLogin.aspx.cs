@@ -37,7 +37,7 @@ public partial class Admin_AdminLogin : conn
             return;
         }
 
-        if (code1.Value.ToLower() != this.cookie.CkeSession["Code"].ToLower())
+        if (this.cookie.CkeSession["Code"] == null || code1.Value.ToLower() != this.cookie.CkeSession["Code"].ToLower())
         {
             clsJavaScript.Show("验证码输入错误，请重新输入!");
             return;

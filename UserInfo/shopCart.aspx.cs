@@ -9,6 +9,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using MiteTo;
 using mttShopBL;
+using Npgsql;
 
 public partial class UserInfo_shopCart : conn
 {
@@ -26,6 +27,7 @@ public partial class UserInfo_shopCart : conn
     private void Page_PreRender(object sender, EventArgs e) {
         if (LitCount.Text == "") { LitCount.Text = "0.00"; }
         if (LitYh.Text == "") { LitYh.Text = "0.00"; }
+        if (Convert.ToDouble(LitYh.Text) > Convert.ToDouble(LitCount.Text)) { LitYh.Text = LitCount.Text; }
         LitSj.Text = (Convert.ToDouble(LitCount.Text) - Convert.ToDouble(LitYh.Text)).ToString("0.00");
     }
     private int CurrentUserId() {
@@ -91,11 +93,19 @@ public partial class UserInfo_shopCart : conn
             Literal LitId = (Literal)DataList1.Items[i].FindControl("Uid");
             Md_shopCart mdshopCart = new Md_shopCart();
             mdshopCart.shopStatus = "2";
-            mdshopCart.ShouldPrice = Convert.ToDouble(LitCount.Text);
-            mdshopCart.YfPrice = Convert.ToDouble(LitYh.Text);
-            mdshopCart.SfPrice = Convert.ToDouble(LitSj.Text);
+            DataTable dtbOwn = BLdetailCart.getDtb("GetShopSum", "WHERE shopId=@shopId", "COALESCE(SUM(buyPrice*buyNum),0)", new NpgsqlParameter("shopId", Convert.ToInt32(LitId.Text)));
+            double own = Convert.ToDouble(dtbOwn.Rows[0][0]);
+            mdshopCart.ShouldPrice = own;
+            mdshopCart.YfPrice = own == 0 ? 0 : Math.Round(own * Convert.ToDouble(LitYh.Text) / Convert.ToDouble(LitCount.Text), 2);
+            mdshopCart.SfPrice = own - mdshopCart.YfPrice;
             string strWhere2 = " where sid=" + LitId.Text;
             BLshopCart.Update(mdshopCart, strWhere2);
+        }
+        if (ViewState["DCode"] != null)
+        {
+            Md_detailCoupon mdDetailCoupon = new Md_detailCoupon();
+            mdDetailCoupon.Cstatus = 1;
+            BLdetailCoupon.Update(mdDetailCoupon, "WHERE DCode=@DCode AND UserId=@UserId", new NpgsqlParameter("DCode", ViewState["DCode"]), new NpgsqlParameter("UserId", CurrentUserId()));
         }
         cookie.AddCkeSession("BuyCar", "");
         cookie.AddCkeSession("BuyProId", "");
@@ -104,19 +114,23 @@ public partial class UserInfo_shopCart : conn
     protected void btnUp_Click(object sender, EventArgs e) {
         int sid;
         int.TryParse(hidSid.Value, out sid);
-        string strWhere = "WHERE Sid=" + sid;
+        string strWhere = "WHERE Sid=" + sid + " AND shopId IN (SELECT Sid FROM shopCart WHERE UserId=@UserId)";
         Md_detailCart mdDetailCart = new Md_detailCart();
-        mdDetailCart.buyNum = Convert.ToInt32(hidNum.Value);
-        BLdetailCart.Update(mdDetailCart, strWhere);
+        int num;
+        if (int.TryParse(hidNum.Value, out num) && num >= 0)
+        {
+            mdDetailCart.buyNum = num;
+            BLdetailCart.Update(mdDetailCart, strWhere, new NpgsqlParameter("UserId", CurrentUserId()));
+        }
         showList("");
     }
     protected void btnDel_Click(object sender, EventArgs e) {
         int sid;
         int.TryParse(hidSid.Value, out sid);
-        string strWhere = "WHERE Sid=" + sid;
-        DataTable dtb = BLdetailCart.getDtb("GetShopIdtn", strWhere, "ShopId");
+        string strWhere = "WHERE Sid=" + sid + " AND shopId IN (SELECT Sid FROM shopCart WHERE UserId=@UserId)";
+        DataTable dtb = BLdetailCart.getDtb("GetShopIdtn", strWhere, "ShopId", new NpgsqlParameter("UserId", CurrentUserId()));
         if (dtb == null) { return; }
-        string Detailzs="";
+        string Detailzs="0";
         if (dtb.Rows.Count > 0) {
             string ServerSqlWhere = " WHERE ShopId=" + dtb.Rows[0][0].ToString();
             Detailzs = clsCommon.CountTable("GetDeCouTn", "detailCart", ServerSqlWhere, "Sid");
@@ -128,7 +142,7 @@ public partial class UserInfo_shopCart : conn
             cookie.AddCkeSession("BuyProId", ss);
         }
         catch { }
-        BLdetailCart.Delete(strWhere);
+        BLdetailCart.Delete(strWhere, new NpgsqlParameter("UserId", CurrentUserId()));
         if (Convert.ToInt32(Detailzs) == 1)
         {
             cookie.AddCkeSession("BuyCar", "");
@@ -142,8 +156,9 @@ public partial class UserInfo_shopCart : conn
         string Col = "a.surplus,a.UserId,a.Cstatus,b.CouponType,b.FaceValue,b.Cid";
         DataTable dtb = BLdetailCoupon.getDtb("GetCpNo", ServerSql, Col);
         if (dtb == null) { return; }
-        if (dtb.Rows.Count > 0)
+        if (dtb.Rows.Count > 0 && dtb.Rows[0]["Cstatus"].ToString() == "0")
         {
+            ViewState["DCode"] = txtDCode.Text;
             string CouponType = dtb.Rows[0]["CouponType"].ToString();
             if (CouponType == "0")
             {
@@ -157,7 +172,7 @@ public partial class UserInfo_shopCart : conn
                     double reduceInt = 0;
                     for (int i = 0; i < dtbCoupon.Rows.Count; i++)
                     {
-                        if (reachInt < Convert.ToDouble(dtbCoupon.Rows[i]["reachInt"].ToString()))
+                        if (reachInt < Convert.ToDouble(dtbCoupon.Rows[i]["reachInt"].ToString()) && Convert.ToDouble(dtbCoupon.Rows[i]["reachInt"].ToString()) <= Convert.ToDouble(LitCount.Text))
                         {
                             reachInt = Convert.ToDouble(dtbCoupon.Rows[i]["reachInt"].ToString());
                             reduceInt = Convert.ToDouble(dtbCoupon.Rows[i]["reduceInt"].ToString());

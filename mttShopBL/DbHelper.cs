@@ -57,17 +57,17 @@ namespace mttShopBL
         }
 
         /// <summary>
-        /// SELECT fields FROM 表 where
+        /// SELECT fields FROM 表 where（where 中的 @参数 由 wherePars 给出）
         /// </summary>
-        public static DataTable getDtb(string name, string where, string fields)
+        public static DataTable getDtb(string name, string where, string fields, params NpgsqlParameter[] wherePars)
         {
-            return DbHelper.Fill(name, "SELECT " + fields + " FROM " + Table + " " + where);
+            return DbHelper.Fill(name, "SELECT " + fields + " FROM " + Table + " " + where, wherePars);
         }
 
         /// <summary>
         /// 只更新 model 中赋了值的字段
         /// </summary>
-        public static int Update(object model, string where)
+        public static int Update(object model, string where, params NpgsqlParameter[] wherePars)
         {
             List<string> sets = new List<string>();
             List<NpgsqlParameter> pars = new List<NpgsqlParameter>();
@@ -78,12 +78,13 @@ namespace mttShopBL
                 sets.Add(p.Name + "=@" + p.Name);
                 pars.Add(new NpgsqlParameter(p.Name, value));
             }
+            pars.AddRange(wherePars);
             return DbHelper.Execute("UPDATE " + Table + " SET " + string.Join(",", sets) + " " + where, pars.ToArray());
         }
 
-        public static int Delete(string where)
+        public static int Delete(string where, params NpgsqlParameter[] wherePars)
         {
-            return DbHelper.Execute("DELETE FROM " + Table + " " + where);
+            return DbHelper.Execute("DELETE FROM " + Table + " " + where, wherePars);
         }
     }
 

@@ -20,4 +20,9 @@ namespace mttShopBL
     {
         public int? buyNum { get; set; }
     }
+
+    public class Md_detailCoupon
+    {
+        public int? Cstatus { get; set; }
+    }
 }

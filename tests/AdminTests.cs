@@ -24,6 +24,10 @@ public class AdminTests
             Assert.Equal(f.alert, site.Alert());
             Assert.Null(site.Cookie("LoginUid"));
         }
+        var noImage = new Site();
+        noImage.Get("/Admin/AdminLogin.aspx");
+        noImage.Post("btnLogin", ("txtUserName", "admin"), ("txtPassword", "admin123"), ("code1", ""));
+        Assert.Equal("验证码输入错误，请重新输入!", noImage.Alert());
         site.Html = page;
         site.Post("btnLogin", ("txtUserName", "admin"), ("txtPassword", "admin123"), ("code1", code.ToLower()));
         Assert.EndsWith("/Admin/default.aspx", site.Url);

@@ -36,6 +36,14 @@ public class CartTests
         site.Post("btnUp", ("hidSid", "7"), ("hidNum", "5"));
         Assert.Contains("value=\"5\"", site.Html);
         Assert.Equal("产品总价：75.00 元，优惠：0.00 元，实付：75.00 元", Total(site));
+        site.Post("btnUp", ("hidSid", "7"), ("hidNum", "-5"));
+        site.Post("btnUp", ("hidSid", "6"), ("hidNum", "9"));
+        site.Post("btnDel", ("hidSid", "6"));
+        Assert.Equal("产品总价：75.00 元，优惠：0.00 元，实付：75.00 元", Total(site));
+        Assert.Equal("产品总价：10.00 元，优惠：0.00 元，实付：10.00 元", Total(Cart("zhang")));
+        var visitor = new Site { Url = site.Url, Html = site.Html };
+        visitor.Post("btnDel", ("hidSid", "8"));
+        Assert.Equal(Site.Root + "/", visitor.Url);
         site.Post("btnDel", ("hidSid", "8"));
         Assert.DoesNotContain("delSid('8')", site.Html);
         Assert.Contains("C005", site.Html);
@@ -83,5 +91,24 @@ public class CartTests
         Assert.Equal("970", site.Cookie("UiMoney"));
         Assert.Contains("本周售出<font color=\"red\">3</font>", site.Html);
         Assert.Contains("总金额：<font color=\"red\">30</font>", site.Html);
+    }
+
+    [Fact]
+    public void CouponReachesOnlyWhatTheOrdersCostAndIsSpentOnce()
+    {
+        var site = Cart("sun");
+        foreach (var (code, total) in new[] {
+            ("MJ002", "产品总价：25.00 元，优惠：0.00 元，实付：25.00 元"),
+            ("XJ004", "产品总价：25.00 元，优惠：25.00 元，实付：0.00 元"),
+            ("XJ003", "产品总价：25.00 元，优惠：20.00 元，实付：5.00 元") })
+        {
+            site.Post("BtnCheck", ("txtDCode", code));
+            Assert.Equal(total, Total(site));
+        }
+        site.Post("btnBuy", ("txtDCode", "XJ003"));
+        Assert.Equal("95", site.Cookie("UiMoney"));
+        Assert.Contains("总金额：<font color=\"red\">5</font>", site.Html);
+        site.Post("BtnCheck", ("txtDCode", "XJ003"));
+        Assert.Equal("优惠券号输入错误！", site.Alert());
     }
 }

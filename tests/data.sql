@@ -35,3 +35,10 @@ INSERT INTO shopCoupon (CouponType, FaceValue) VALUES (0, 0), (1, 20), (2, 0.80)
 INSERT INTO CouponType (CpId, reachInt, reduceInt) VALUES (1, 30, 5), (1, 50, 10);
 INSERT INTO detailCoupon (DCode, CpId, UserId, surplus) VALUES
   ('MJ001', 1, 6, -1), ('XJ001', 2, 6, -1), ('XJ002', 2, 6, 8.50), ('DZ001', 3, 6, -1), ('ZS001', 3, 4, -1);
+
+-- 孙九：两个订单（15 + 10），满减券够不到门槛，现金券 20，大额现金券 50
+INSERT INTO UserInfo (Ucode, Upwd, UserName, Money) VALUES ('sun', upper(md5('sun123')), '孙九', 100);
+INSERT INTO shopCart (shopNo, UserId, UserName) VALUES ('C008', 10, '孙九'), ('C009', 10, '孙九');
+INSERT INTO detailCart (shopId, proId, buyNum, buyPrice) VALUES (10, 2, 1, 15), (11, 3, 1, 10);
+INSERT INTO shopCoupon (CouponType, FaceValue) VALUES (1, 50);
+INSERT INTO detailCoupon (DCode, CpId, UserId) VALUES ('MJ002', 1, 10), ('XJ003', 2, 10), ('XJ004', 4, 10);

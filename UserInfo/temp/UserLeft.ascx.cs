@@ -8,17 +8,13 @@ public class UserInfo_temp_UserLeft : System.Web.UI.UserControl
     public int pageType = 1;
     protected void Page_Load(object sender, EventArgs e)
     {
-        if (!IsPostBack)
+        conn cn = new conn();
+        // The sign-in check runs on every request, postbacks included.
+        if (!cn.IsLogin())
         {
-            conn cn = new conn();
-            // The sign-in check runs only on first load, so postbacks from this page are not
-            // re-checked.
-            if (!cn.IsLogin())
-            {
-                // This redirect ends the response, so nothing after it runs.
-                Response.Redirect("/");
-            }        
-        }
+            // This redirect ends the response, so nothing after it runs.
+            Response.Redirect("/");
+        }        
 
     }
 }
