@@ -44,8 +44,8 @@ public partial class Admin_AdminLogin : conn
         }
 
         string str_pwd = clsCommon.strMd5(txtPassword.Text);
-        string wheretemp = " WHERE Ucode='" + txtUserName.Text.Replace("'", "''") + "' AND Upwd='" + clsCommon.strMd5(txtPassword.Text) + "'";
-        DataTable dt = BLUserInfo.getDtb("dsfijse", wheretemp, "Uid,MemuRight,UserName");
+        string wheretemp = " WHERE Ucode='" + txtUserName.Text.Replace("'", "''") + "' AND Upwd='" + str_pwd + "'";
+        DataTable dt = BLUserInfo.getDtb("AdminLoginTn", wheretemp, "Uid,MemuRight,UserName");
 
         if (dt == null) { return; }
 
