@@ -53,8 +53,7 @@ public partial class Admin_FrameLeft : conn
                     sb.Append("<div id=\"MenuSub_" + dt.Rows[i]["Uid"].ToString() + "\" " + style + " class=\"MenuSub menusubBtn\">");
                     sb.Append("<div id=\"MenuLine_" + dt.Rows[i]["Uid"].ToString() + "\" class=\"MenuLine\">");
                     sb.Append("<img src=\"adminImg/images/menu_topline.gif\" width=\"182\" height=\"5\" alt=\"\" /></div>");
-                    string String_Temp = GetChild(dt.Rows[i]["Uid"].ToString());
-                    sb.Append(String_Temp); sb.Append("</div>");
+                    sb.Append(GetChild(dt.Rows[i]["Uid"].ToString())); sb.Append("</div>");
                     sb.Append("</div>");
                     style = "style=\"display:none\"";
                 }
@@ -105,8 +104,7 @@ public partial class Admin_FrameLeft : conn
                         string sUrl = dt.Rows[i]["MenuUrl"].ToString();
                         if (sUrl == "")
                         {
-                            string temp = dt.Rows[i]["showType"].ToString();
-                            if (temp == "2")
+                            if (showType == "2")
                             {
                                 DataTable dtpo = BLproInfo.getDtb("GetPRoOne", " WHERE oneId=" + dt.Rows[i]["proId"].ToString(), "Uid");
                                 if (dtpo != null && dtpo.Rows.Count > 0)
@@ -114,11 +112,11 @@ public partial class Admin_FrameLeft : conn
                                     sUrl = "product/addproInfo.aspx?oneId=" + dt.Rows[i]["proId"].ToString() + "&IsPro=0&Uid=" + dtpo.Rows[0][0].ToString() + "&Isdy=1";
                                 }
                             }
-                            if (temp == "3")
+                            if (showType == "3")
                             {
                                 sUrl = "product/proInfoList.aspx?oneId=" + dt.Rows[i]["proId"].ToString() + "&IsPro=0";
                             }
-                            if (temp == "5")
+                            if (showType == "5")
                             {
                                 sUrl = "product/proInfoList.aspx?oneId=" + dt.Rows[i]["proId"].ToString() + "&IsPro=0&IsJob=1";
                             }

@@ -27,10 +27,8 @@ public partial class Admin_FrameMain : conn
             SERVER_NAME.Text = Request.ServerVariables["SERVER_NAME"];
             SERVER_PORT.Text = Request.ServerVariables["SERVER_PORT"];
             APPL_PHYSICAL_PATH.Text = Request.ServerVariables["APPL_PHYSICAL_PATH"];
-            string[] split = new string[] { ";" };
-            char[] charSeparator = split[0].ToCharArray();
-            string HTTP_USER_AGENT = Request.ServerVariables["HTTP_USER_AGENT"].ToString();
-            string[] Temp = HTTP_USER_AGENT.Split(charSeparator);
+            string HTTP_USER_AGENT = Request.ServerVariables["HTTP_USER_AGENT"];
+            string[] Temp = HTTP_USER_AGENT.Split(';');
             this.ServerView.Text = Temp.Length > 1 ? Temp[1] : "";
         }
     }

@@ -19,7 +19,6 @@ public partial class admin_Cookie_Cook : System.Web.UI.UserControl
         if (!this.IsPostBack)
         {
             MiteTo.clsCookie ck = new MiteTo.clsCookie();
-            conn cn = new conn();
 
             string uid = ck.CkeSession["LoginUid"];//用户id
             string upwd = ck.CkeSession["LoginUpwd"];//用户密码
